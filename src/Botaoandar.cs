@@ -1,0 +1,66 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Holds a press-and-hold value in input, kept between 0 and 1, and stops the andar movers on game
+/// over or arrival.
+/// </summary>
+public class Botaoandar : MonoBehaviour, IPointerDownHandler, IPointerUpHandler {
+	public Button btandar;
+	public float input;
+	public float sensitility = -3;
+	private bool pressing = false;
+
+	public GameObject telaperdeu1;
+	public GameObject andarr;
+public GameObject andarr2;
+public GameObject andarr3;
+public GameObject andarr4;
+public GameObject andarr5;
+public GameObject ganhou;
+
+	public void OnPointerDown(PointerEventData eventData) {
+        pressing = true;
+    }
+
+    public void OnPointerUp(PointerEventData eventData) {
+        pressing = false;
+    }
+
+	void Update () {
+		colisao c = telaperdeu1.GetComponent <colisao> ();
+		andar i = andarr.GetComponent <andar> ();
+		andar l = andarr2.GetComponent <andar> ();
+		andar o = andarr3.GetComponent <andar> ();
+		andar x = andarr4.GetComponent <andar> ();
+		andar y = andarr5.GetComponent <andar> ();
+		andar ad = ganhou.GetComponent <andar> ();
+		// At two hits every listed mover stops and input is capped at 0.5 before the normal ramp
+		// runs.
+		if (c.hitcount == 2f) {
+			i.speed = 0f;
+			l.speed = 0f;
+			o.speed = 0f;
+			ad.speed = 0f;
+			x.speed = 0f;
+			y.speed = 0f;
+			input = Mathf.Clamp(input,0f,0.5f);
+		}
+		if(c.chegou)
+			{
+				ad.speed = 0f;
+				input = Mathf.Clamp(input,0f,0.5f);
+			}
+		// With sensitility at -3, holding lowers input by 3 per second and releasing raises it, so
+		// from 1 a full drop takes about a third of a second.
+		if (pressing) {
+            input += Time.deltaTime * sensitility;
+        } else {
+            input -= Time.deltaTime * sensitility;
+        }
+
+        input = Mathf.Clamp(input, 0f, 1f);
+	}
+}

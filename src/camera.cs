@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no logic; both methods are empty.
+/// </summary>
+public class camera : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+
+	}
+}

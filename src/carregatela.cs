@@ -1,0 +1,457 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+/// <summary>
+/// Seeds saved progress on first run and maps menu buttons to scene loads.
+/// </summary>
+public class carregatela : MonoBehaviour
+{
+	int levemtempopedestre;
+	int leveltempo;
+	public float nlingua = 0f;
+	public int level = 0;
+
+	public int levelpedestre = 0;
+	public int load;
+	// Update is called once per frame
+	void Update()
+	{
+
+	}
+	void Start()
+	{
+// Keeps the screen awake during play.
+Screen.sleepTimeout = SleepTimeout.NeverSleep;
+		leveltempo = PlayerPrefs.GetInt("leveltemp", 0);
+		nlingua = PlayerPrefs.GetFloat("linguaa", 0f);
+		level = PlayerPrefs.GetInt("levell", 0);
+		levelpedestre = PlayerPrefs.GetInt("levelpedestre", 0);
+		levemtempopedestre = PlayerPrefs.GetInt("levelpedestre", 0);
+		// Reads the "levelpedestre" key but seeds "leveltemppedestre", so the two are not kept in
+		// step.
+		if (levemtempopedestre == 0)
+		{
+			PlayerPrefs.SetInt("leveltemppedestre", 1);
+		}
+		// Seeds progress keys at 1 when unset, but the fields read above stay 0 in this session,
+		// so btplay and btplaypedestre load nothing until the scene starts again.
+		if (levelpedestre == 0)
+		{
+			PlayerPrefs.SetInt("levelpedestre", 1);
+		}
+		if (leveltempo == 0)
+		{
+			PlayerPrefs.SetInt("leveltemp", 1);
+			// Only leveltempo is read back after seeding, so only it holds 1 this session.
+			leveltempo = PlayerPrefs.GetInt("leveltemp", 0);
+		}
+		if (level == 0)
+		{
+			PlayerPrefs.SetInt("levell", 1);
+		}
+	}
+	/// <summary>
+	/// Reloads the scene currently open.
+	/// </summary>
+	public void retry()
+	{
+		Application.LoadLevel(Application.loadedLevel);
+	}
+	public void menu()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("menu");
+	}
+	/// <summary>
+	/// The saved "loading" code picks the loading scene: 2, 3 and 4 each select one, any other
+	/// value including unset opens "loading".
+	/// </summary>
+	public void loading()
+	{
+		load = PlayerPrefs.GetInt("loading", 0);
+		Debug.Log("LOAADDDD::::::    " + load);
+		if (load == 2)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("loadingtemp");
+		}
+		else if (load == 3)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("loadingtemppedestre");
+		}
+		else if (load == 4)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("loadingpedestre");
+		}
+		else
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("loading");
+		}
+
+	}
+	/// <summary>
+	/// Saves code 4 so loading() later opens "loadingpedestre", then opens the lesson for the level
+	/// read in Start.
+	/// </summary>
+	public void btplaypedestre()
+	{
+		PlayerPrefs.SetInt("loading", 4);
+
+
+		// Each lesson covers two levels: 1–2 lesson 1, 3–4 lesson 2, 5–6 lesson 3, 7–8 lesson 4;
+		// levels outside 1–8 load nothing.
+		if (levelpedestre == 1)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre1");
+		}
+		if (levelpedestre == 2)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre1");
+		}
+
+		if (levelpedestre == 3)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre2");
+		}
+		if (levelpedestre == 4)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre2");
+		}
+		if (levelpedestre == 5)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre3");
+		}
+		if (levelpedestre == 6)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre3");
+		}
+		if (levelpedestre == 7)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre4");
+		}
+		if (levelpedestre == 8)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre4");
+		}
+
+	}
+	/// <summary>
+	/// Opens the driver lesson for the level read in Start; levels outside 1 to 22 load nothing.
+	/// </summary>
+	public void btplay()
+	{
+		// Lessons cover uneven level ranges: 5–8 all open aprenda3, 11–13 aprenda5, 18–20
+		// aprenda8.
+		if (level == 1)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda1");
+		}
+		if (level == 2)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda1");
+		}
+
+		if (level == 3)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda2");
+		}
+		if (level == 4)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda2");
+		}
+		if (level == 5)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+		}
+		if (level == 6)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+		}
+
+		if (level == 7)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+		}
+		if (level == 8)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+		}
+		if (level == 9)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda4");
+		}
+		if (level == 10)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda4");
+		}
+
+		if (level == 11)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+		}
+		if (level == 12)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+		}
+
+		if (level == 13)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+		}
+		if (level == 14)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda6");
+		}
+
+		if (level == 15)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda6");
+		}
+		if (level == 16)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda7");
+		}
+		if (level == 17)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda7");
+		}
+
+		if (level == 18)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+		}
+
+		if (level == 19)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+		}
+		if (level == 20)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+		}
+		if (level == 21)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda9");
+		}
+		if (level == 22)
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda9");
+		}
+
+	}
+	public void colorir()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("colorir");
+	}
+	public void linguagem()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("linguagem");
+	}
+	/// <summary>
+	/// Resets paint.semanuncio before returning to the menu.
+	/// </summary>
+	public void voltarcolor()
+	{
+		paint.semanuncio = false;
+		UnityEngine.SceneManagement.SceneManager.LoadScene("menu");
+	}
+	public void telatividade()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("telatividade");
+	}
+	public void atividade1()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("atividade1");
+	}
+	public void atividade2()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("atividade2");
+	}
+	public void cenapedestre1()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre1");
+	}
+	public void cenapedestre2()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre2");
+	}
+	public void cenapedestre3()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre3");
+	}
+	public void cenapedestre4()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre4");
+	}
+	public void cenapedestre5()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre5");
+	}
+	public void cenapedestre6()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre6");
+	}
+	public void cenapedestre7()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre7");
+	}
+	public void cenapedestre8()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre8");
+	}
+	public void cenapedestre9()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre9");
+	}
+	public void cenapedestre10()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre10");
+	}
+	public void cena1()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena1");
+	}
+	public void cena2()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena2");
+	}
+	public void cena3()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena3");
+	}
+	public void cena4()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena4");
+	}
+	public void cena5()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena5");
+	}
+	public void cena6()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena6");
+	}
+	public void cena7()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena7");
+	}
+	public void cena8()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena8");
+	}
+	public void cena9()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena9");
+	}
+	public void cena10()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena10");
+	}
+	public void cena11()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena11");
+	}
+	public void cena12()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena12");
+	}
+	public void cena13()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena13");
+	}
+	public void cena14()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena14");
+	}
+	public void cena15()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena15");
+	}
+	public void cena16()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena16");
+	}
+	public void cena17()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena17");
+	}
+	public void cena18()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena18");
+	}
+	public void cena19()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena19");
+	}
+	public void cena20()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("cena20");
+	}
+	public void aprenderpedestre1()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre1");
+	}
+	public void aprenderpedestre2()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre2");
+	}
+	public void aprenderpedestre3()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre3");
+	}
+	public void aprenderpedestre4()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre4");
+	}
+	public void aprender1()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda1");
+	}
+	public void aprender2()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda2");
+	}
+	public void aprender3()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+	}
+	public void aprender4()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda4");
+	}
+	public void aprender5()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+	}
+	public void aprender6()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda6");
+	}
+	public void aprender7()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda7");
+	}
+	public void aprender8()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+	}
+	public void telalistacarro()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("telacarro");
+	}
+	public void telalistapedestre()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("telapedestre");
+	}
+	public void loadingpedestre()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("loadingpedestre");
+	}
+	public void loadingatividade()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("loadingatividade");
+	}
+	public void loadingatividade2()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("loadingatividade2");
+	}
+}
