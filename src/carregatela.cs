@@ -27,28 +27,27 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		nlingua = PlayerPrefs.GetFloat("linguaa", 0f);
 		level = PlayerPrefs.GetInt("levell", 0);
 		levelpedestre = PlayerPrefs.GetInt("levelpedestre", 0);
-		levemtempopedestre = PlayerPrefs.GetInt("levelpedestre", 0);
-		// Reads the "levelpedestre" key but seeds "leveltemppedestre", so the two are not kept in
-		// step.
+		levemtempopedestre = PlayerPrefs.GetInt("leveltemppedestre", 0);
 		if (levemtempopedestre == 0)
 		{
 			PlayerPrefs.SetInt("leveltemppedestre", 1);
 		}
-		// Seeds progress keys at 1 when unset, but the fields read above stay 0 in this session,
-		// so btplay and btplaypedestre load nothing until the scene starts again.
+		// Seeds progress keys at 1 when unset and reads each back, so btplay and btplaypedestre
+		// open the first lesson on a first launch.
 		if (levelpedestre == 0)
 		{
 			PlayerPrefs.SetInt("levelpedestre", 1);
+			levelpedestre = PlayerPrefs.GetInt("levelpedestre", 0);
 		}
 		if (leveltempo == 0)
 		{
 			PlayerPrefs.SetInt("leveltemp", 1);
-			// Only leveltempo is read back after seeding, so only it holds 1 this session.
 			leveltempo = PlayerPrefs.GetInt("leveltemp", 0);
 		}
 		if (level == 0)
 		{
 			PlayerPrefs.SetInt("levell", 1);
+			level = PlayerPrefs.GetInt("levell", 0);
 		}
 	}
 	/// <summary>

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 using UnityEngine.SceneManagement;
 /// <summary>
-/// Same driving logic as colisao. Progress is kept under the "level" key, and the finish triggers
+/// Same driving logic as colisao. Progress is kept under the "levell" key, and the finish triggers
 /// do not write "loading".
 /// </summary>
 public class colisaosemaforo : MonoBehaviour
@@ -236,16 +236,16 @@ public class colisaosemaforo : MonoBehaviour
             passou.Play();
             Debug.Log("chegou");
             chegou = true; btvoltarmenu.enabled = false;
-			// "level" is written unconditionally, so it holds the last level finished rather than
+			// "levell" is written unconditionally, so it holds the last level finished rather than
 			// the highest.
-			PlayerPrefs.SetInt("level", 2);
+			PlayerPrefs.SetInt("levell", 2);
         leveltemporario = PlayerPrefs.GetInt("leveltemp", 0);
 
         if(leveltemporario <=2)
         {
 
             
-		PlayerPrefs.SetInt("level", 2);
+		PlayerPrefs.SetInt("levell", 2);
 		   PlayerPrefs.SetInt("leveltemp", 2);
         }
 
@@ -272,12 +272,12 @@ public class colisaosemaforo : MonoBehaviour
 			obstaculo6.gravityScale = -0.3f;
       
         }
-		 // Later finishes write "level" directly, without touching "leveltemp".
+		 // Later finishes write "levell" directly, without touching "leveltemp".
 		 if(collision.tag == "chegada2")
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("level", 3);
+			PlayerPrefs.SetInt("levell", 3);
         }
         if(collision.tag == "obstaculo31")
         {
@@ -292,7 +292,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("level", 4);
+			PlayerPrefs.SetInt("levell", 4);
         }
         if(collision.tag == "obstaculo41")
         {
@@ -311,7 +311,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("level", 5);
+			PlayerPrefs.SetInt("levell", 5);
         }
         // On green, the decrement offsets the increment at the end, leaving hitcount unchanged.
         if(collision.tag == "obstaculo51")
@@ -357,7 +357,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("level", 6);
+			PlayerPrefs.SetInt("levell", 6);
         }
          
           // The car's trigger is enabled only while the light is not green.
@@ -387,7 +387,7 @@ public class colisaosemaforo : MonoBehaviour
             passou.Play();
         
          chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("level", 7);
+			PlayerPrefs.SetInt("levell", 7);
         }
          if(collision.tag == "chegada7")
         {
@@ -395,7 +395,7 @@ public class colisaosemaforo : MonoBehaviour
         
          chegou = true; btvoltarmenu.enabled = false;
         
-			PlayerPrefs.SetInt("level", 8);
+			PlayerPrefs.SetInt("levell", 8);
         }
          if(collision.tag == "obstaculo81")
         {
@@ -416,7 +416,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("level", 9);
+			PlayerPrefs.SetInt("levell", 9);
         }
 
 

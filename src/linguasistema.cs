@@ -80,8 +80,8 @@ public class linguasistema : MonoBehaviour
         PlayerPrefs.SetFloat("linguaa",11);
     }
 
-    //12 - HOLANDES
-    if(Application.systemLanguage==SystemLanguage.Dutch){
+    //12 - ALEMAO
+    if(Application.systemLanguage==SystemLanguage.German){
 
         PlayerPrefs.SetFloat("linguaa",12);
     }

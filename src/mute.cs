@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Mute toggle stored in "volume". 2 means muted, while 1 or unset (0) plays sound.
+/// Mute toggle stored in "volume". 2 means muted, while 1 or unset (0) plays sound, so the first
+/// click on a fresh save mutes.
 /// </summary>
 public class mute : MonoBehaviour
 {
@@ -26,9 +27,7 @@ void Start()
 
     void volume()
     {clique=PlayerPrefs.GetInt("volume",0);
-        // The unset value 0 takes the else branch and writes 1, so the first click on a fresh save
-        // leaves sound on.
-        if(clique == 1) // se o clique em 1 som ligado
+        if(clique != 2) // se o clique em 1 (ou 0, ainda sem valor) som ligado
         {
              PlayerPrefs.SetInt("volume",2);
              volumee=2;
