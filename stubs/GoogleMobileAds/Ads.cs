@@ -7,7 +7,8 @@ namespace GoogleMobileAds.Api
 {
     public static class MobileAds
     {
-        public static string AppId { get; private set; }
+        /// <summary>The app id the game started the SDK with, for the host to read.</summary>
+        public static string AppId { get; set; }
 
         public static void Initialize(string appId) => AppId = appId;
     }

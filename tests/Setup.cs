@@ -1,0 +1,53 @@
+// The stand-in engine keeps static state (PlayerPrefs, the open scene, the clock), so tests run
+// one at a time, each as a new install.
+using System;
+using System.Globalization;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Game
+{
+    /// <summary>A new install with scene open and empty.</summary>
+    public static void NewInstall(string scene)
+    {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        PlayerPrefs.DeleteAll();
+        SceneManager.LoadScene(scene);
+    }
+
+    public static string Scene => SceneManager.GetActiveScene().name;
+
+    /// <summary>A new object carrying a script of the given type.</summary>
+    public static MonoBehaviour Add(Type script) =>
+        (MonoBehaviour)typeof(GameObject).GetMethod(nameof(GameObject.AddComponent))
+            .MakeGenericMethod(script).Invoke(new GameObject(script.Name), null);
+
+    /// <summary>The saved level under key is saved; body reaches the finish tag and a frame shows the result.</summary>
+    public static void Finish(Component body, string tag, string key, int saved)
+    {
+        PlayerPrefs.SetInt(key, saved);
+        Host.Touch(body, tag);
+        Engine.Frame(0.02f);
+    }
+
+    public static void Touch(Component body, string contacts)
+    {
+        foreach (string tag in contacts.Split(' '))
+        {
+            Host.Touch(body, tag);
+        }
+    }
+
+    /// <summary>Whether the retry button is back in its place (Scenes.Retry puts it at y -2).</summary>
+    public static bool Back(MonoBehaviour retry) => Field<Button>(retry, "botaoretry").transform.position.y == -2f;
+
+    /// <summary>Whether the advance button is enabled.</summary>
+    public static bool Advance(MonoBehaviour retry) => (Field<Button>(retry, "avancarfase") ?? Field<Button>(retry, "ganhou")).enabled;
+
+    public static T Field<T>(object script, string name) where T : class =>
+        script.GetType().GetField(name)?.GetValue(script) as T;
+}
