@@ -111,12 +111,7 @@ public class CarLevelTests
     {
         Scenes.CarLevel run = StopSignLevel();
         Game.Finish(run.Car, tag, "levell", saved);
-        Assert.Equal(System.Math.Max(saved, level + 1), PlayerPrefs.GetInt("levell"));
-        Assert.Equal(level + 1, PlayerPrefs.GetInt("leveltemp"));
-        Assert.Equal(2, PlayerPrefs.GetInt("loading"));
-        Assert.True(Scenes.Shown(run.Win));
-        Assert.True(Game.Back(run.Retry));
-        Assert.True(Game.Advance(run.Retry));
+        Game.Won(run.Win, run.Retry, "levell", System.Math.Max(saved, level + 1), level + 1, 2);
     }
 
     [Theory]
@@ -222,10 +217,7 @@ public class CarLevelTests
     {
         var run = BumpLevel();
         Game.Finish(run.car, tag, "levell", saved);
-        Assert.Equal(System.Math.Max(saved, level + 1), PlayerPrefs.GetInt("levell"));
-        Assert.Equal((level + 1, 2), (PlayerPrefs.GetInt("leveltemp"), PlayerPrefs.GetInt("loading")));
-        Assert.True(Scenes.Shown(run.win));
-        Assert.True(Game.Advance(run.retry));
+        Game.Won(run.win, run.retry, "levell", System.Math.Max(saved, level + 1), level + 1, 2);
     }
 
     static (carrocone car, btandarcone button, andarcone scenery, Rigidbody2D body, perdercone lose, ganhoucone win,
@@ -289,9 +281,7 @@ public class CarLevelTests
     {
         var run = RoadWorksLevel();
         Game.Finish(run.car, tag, "levell", saved);
-        Assert.Equal(System.Math.Max(saved, level + 1), PlayerPrefs.GetInt("levell"));
-        Assert.Equal((level + 1, 2), (PlayerPrefs.GetInt("leveltemp"), PlayerPrefs.GetInt("loading")));
-        Assert.True(Game.Advance(run.retry));
+        Game.Won(run.win, run.retry, "levell", System.Math.Max(saved, level + 1), level + 1, 2);
     }
 
     static (carrocontra car, btandarcontra lanes, andarcontramao road, Rigidbody2D body, perdeucontra lose,
@@ -320,8 +310,10 @@ public class CarLevelTests
         return level;
     }
 
-    [Fact]
-    public void AStopShowsTheLaneButtonsAndALaneTapMovesTheRoadAgain()
+    [Theory]
+    [InlineData("baixo", -0.3f)]
+    [InlineData("cima", 1f)]
+    public void AStopShowsTheLaneButtonsAndALaneTapMovesTheRoadAgain(string lane, float gravity)
     {
         var level = TurnLevel();
         Assert.False(level.car.baixo.enabled);
@@ -332,13 +324,11 @@ public class CarLevelTests
         Assert.Equal(x, X(level.road));
         Assert.True(level.car.baixo.enabled && level.car.cima.enabled && level.car.spritebaixo.enabled && level.car.spritecima.enabled);
 
-        Host.Tap(level.car.baixo);
+        level.body.gravityScale = 0f;
+        Host.Tap(Game.Field<UnityEngine.UI.Button>(level.car, lane));
         Engine.Run(1f);
-        Assert.Equal(-0.3f, level.body.gravityScale);
+        Assert.Equal(gravity, level.body.gravityScale);
         Assert.Equal(5f, x - X(level.road), 2);
-        Host.Tap(level.car.cima);
-        Engine.Frame(0.02f);
-        Assert.Equal(1f, level.body.gravityScale);
 
         Host.Touch(level.car, "esconderbtn");
         Assert.False(level.car.baixo.enabled || level.car.cima.enabled || level.car.spritebaixo.enabled || level.car.spritecima.enabled);
@@ -380,10 +370,7 @@ public class CarLevelTests
     {
         var run = TurnLevel();
         Game.Finish(run.car, tag, "levell", saved);
-        Assert.Equal(System.Math.Max(saved, level + 1), PlayerPrefs.GetInt("levell"));
-        Assert.Equal((level + 1, 2), (PlayerPrefs.GetInt("leveltemp"), PlayerPrefs.GetInt("loading")));
-        Assert.True(Scenes.Shown(run.win));
-        Assert.True(Game.Advance(run.retry));
+        Game.Won(run.win, run.retry, "levell", System.Math.Max(saved, level + 1), level + 1, 2);
     }
 
     static (colisaoemer car, Botaoandaremer drive, andaremer[] movers, perdeuemer lose, ganhouemer win,
@@ -449,10 +436,7 @@ public class CarLevelTests
     {
         var run = EmergencyLevel();
         Game.Finish(run.car, tag, "levell", saved);
-        Assert.Equal(System.Math.Max(saved, level + 1), PlayerPrefs.GetInt("levell"));
-        Assert.Equal((level + 1, 2), (PlayerPrefs.GetInt("leveltemp"), PlayerPrefs.GetInt("loading")));
-        Assert.True(Scenes.Shown(run.win));
-        Assert.True(Game.Advance(run.retry));
+        Game.Won(run.win, run.retry, "levell", System.Math.Max(saved, level + 1), level + 1, 2);
     }
 
     static (colisaoemerrota car, Botaoandarrota drive, andarrota road, perdeurota lose, ganhourota win,
@@ -522,8 +506,6 @@ public class CarLevelTests
     {
         var run = RoundaboutLevel();
         Game.Finish(run.car, tag, "levell", saved);
-        Assert.Equal((level, 22, 2), (PlayerPrefs.GetInt("levell"), PlayerPrefs.GetInt("leveltemp"), PlayerPrefs.GetInt("loading")));
-        Assert.True(Scenes.Shown(run.win));
-        Assert.True(Game.Advance(run.retry));
+        Game.Won(run.win, run.retry, "levell", level, 22, 2);
     }
 }

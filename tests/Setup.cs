@@ -34,6 +34,16 @@ static class Game
         Engine.Frame(0.02f);
     }
 
+    /// <summary>The run is won: the progress keys hold what the finish saved, the win overlay shows, retry and advance are back.</summary>
+    public static void Won(MonoBehaviour win, MonoBehaviour retry, string key, int level, int stage, int loading)
+    {
+        string stageKey = key == "levell" ? "leveltemp" : "leveltemppedestre";
+        Assert.Equal((level, stage, loading), (PlayerPrefs.GetInt(key), PlayerPrefs.GetInt(stageKey), PlayerPrefs.GetInt("loading")));
+        Assert.True(Scenes.Shown(win));
+        Assert.True(Back(retry));
+        Assert.True(Advance(retry));
+    }
+
     public static void Touch(Component body, string contacts)
     {
         foreach (string tag in contacts.Split(' '))
