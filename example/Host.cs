@@ -57,17 +57,13 @@ public static class Host
         return script;
     }
 
-    /// <summary>A button whose click runs call, as the scene's On Click list wires it.</summary>
-    public static Button Button(string name, UnityAction call)
+    /// <summary>A button whose click runs the script's public method, as the scene's On Click list wires it.</summary>
+    public static Button Button(MonoBehaviour script, string method)
     {
-        Button button = Add<Button>(name);
-        button.onClick.AddListener(call);
+        Button button = Add<Button>(method);
+        button.onClick.AddListener((UnityAction)Delegate.CreateDelegate(typeof(UnityAction), script, method));
         return button;
     }
-
-    /// <summary>A button wired to the script's public method of that name.</summary>
-    public static Button Button(MonoBehaviour script, string method) =>
-        Button(method, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), script, method));
 
     public static void Tap(Button button) => button.OnPointerClick(new PointerEventData());
 

@@ -10,11 +10,8 @@ public static class Scenes
     /// <summary>The first scene: language detection and the menu on one object, mute and ads.</summary>
     public sealed class Menu
     {
-        public linguasistema Language;
         public carregatela Screen;
         public mute Mute;
-        public Ads Ads;
-        public Adsunity Banner;
     }
 
     /// <summary>A car lesson (aprenda1 ... aprenda9): stage picker, cards, narration and play.</summary>
@@ -43,19 +40,16 @@ public static class Scenes
     public static Menu BuildMenu()
     {
         GameObject scene = new GameObject("menu");
-        Menu menu = new Menu
-        {
-            Language = scene.AddComponent<linguasistema>(),
-            Screen = scene.AddComponent<carregatela>(),
-        };
+        scene.AddComponent<linguasistema>();
+        Menu menu = new Menu { Screen = scene.AddComponent<carregatela>() };
         GameObject sound = new GameObject("mute");
         sound.AddComponent<Image>();
         menu.Mute = sound.AddComponent<mute>();
         menu.Mute.mutar = sound.AddComponent<Button>();
         Host.Fill(menu.Mute);
         GameObject ads = new GameObject("ads");
-        menu.Ads = ads.AddComponent<Ads>();
-        menu.Banner = ads.AddComponent<Adsunity>();
+        ads.AddComponent<Ads>();
+        ads.AddComponent<Adsunity>();
         return menu;
     }
 

@@ -13,8 +13,6 @@ namespace UnityEngine
             this.x = x;
             this.y = y;
         }
-
-        public override string ToString() => $"({x}, {y})";
     }
 
     public struct Vector3
@@ -31,8 +29,6 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-
-        public override string ToString() => $"({x}, {y}, {z})";
     }
 
     public struct Color
@@ -70,7 +66,6 @@ namespace UnityEngine
     public enum KeyCode
     {
         None,
-        Mouse0,
     }
 
     [System.AttributeUsage(System.AttributeTargets.Field)]

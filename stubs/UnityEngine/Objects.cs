@@ -8,16 +8,12 @@ namespace UnityEngine
     public class Object
     {
         public string name { get; set; }
-
-        public override string ToString() => name;
     }
 
     /// <summary>An object of the open scene: its components, tag and active state.</summary>
     public sealed class GameObject : Object
     {
         readonly List<Component> components = new List<Component>();
-
-        public GameObject() : this("GameObject") { }
 
         public GameObject(string name)
         {
@@ -56,8 +52,6 @@ namespace UnityEngine
         /// <summary>Calls the named method, public or private, on each of the object's scripts.</summary>
         public void SendMessage(string methodName) => Engine.Send(this, methodName);
 
-        public void SendMessage(string methodName, object value) => Engine.Send(this, methodName, value);
-
         internal IEnumerable<Component> Components => components;
 
         T Attach<T>(T component) where T : Component
@@ -74,11 +68,7 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
 
-        public string tag
-        {
-            get => gameObject.tag;
-            set => gameObject.tag = value;
-        }
+        public string tag => gameObject.tag;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
