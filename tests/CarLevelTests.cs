@@ -357,9 +357,7 @@ public class CarLevelTests
         float x = X(level.road);
         Engine.Run(0.5f);
         Assert.Equal(x, X(level.road));
-        Assert.True(Scenes.Shown(level.lose));
-        Assert.True(Game.Back(level.retry));
-        Assert.False(Game.Advance(level.retry));
+        Game.Lost(level.lose, level.retry);
     }
 
     public static IEnumerable<object[]> TurnFinishes() => Table(16, "chegada16", "chegada17");
@@ -408,10 +406,8 @@ public class CarLevelTests
         Host.Touch(level.car, "lombada");
         Engine.Run(0.5f);
         Assert.True(level.car.perdeusom.isPlaying);
-        Assert.True(Scenes.Shown(level.lose));
         Assert.All(level.movers, mover => Assert.Equal(0f, mover.speed));
-        Assert.True(Game.Back(level.retry));
-        Assert.False(Game.Advance(level.retry));
+        Game.Lost(level.lose, level.retry);
     }
 
     [Theory]
@@ -491,10 +487,8 @@ public class CarLevelTests
         Host.Touch(level.car, "lombada");
         Engine.Frame(0.02f);
         Assert.True(level.car.perdeusom.isPlaying);
-        Assert.True(Scenes.Shown(level.lose));
         Assert.Equal(0f, level.road.speed);
-        Assert.True(Game.Back(level.retry));
-        Assert.False(Game.Advance(level.retry));
+        Game.Lost(level.lose, level.retry);
     }
 
     [Theory]

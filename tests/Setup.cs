@@ -44,6 +44,14 @@ static class Game
         Assert.True(Advance(retry));
     }
 
+    /// <summary>The run is lost: the lose overlay shows, retry is back and advance is off.</summary>
+    public static void Lost(MonoBehaviour lose, MonoBehaviour retry)
+    {
+        Assert.True(Scenes.Shown(lose));
+        Assert.True(Back(retry));
+        Assert.False(Advance(retry));
+    }
+
     public static void Touch(Component body, string contacts)
     {
         foreach (string tag in contacts.Split(' '))

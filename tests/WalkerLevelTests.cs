@@ -194,9 +194,7 @@ public class WalkerLevelTests
         Engine.Frame(0.02f);
         Assert.Equal(0f, level.road.speed);
         Assert.True(level.walker.perdeusom.isPlaying);
-        Assert.True(Scenes.Shown(level.lose));
-        Assert.True(Game.Back(level.retry));
-        Assert.False(Game.Advance(level.retry));
+        Game.Lost(level.lose, level.retry);
     }
 
     [Theory]
@@ -287,9 +285,7 @@ public class WalkerLevelTests
         Engine.Frame(0.02f);
         Assert.Equal(0f, level.road.speed);
         Assert.True(level.walker.perdeusom.isPlaying);
-        Assert.True(Scenes.Shown(level.lose));
-        Assert.True(Game.Back(level.retry));
-        Assert.False(Game.Advance(level.retry));
+        Game.Lost(level.lose, level.retry);
     }
 
     [Theory]
