@@ -138,6 +138,7 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	/// </summary>
 	public void btplay()
 	{
+		PlayerPrefs.SetInt("loading", 0);
 		// Lessons cover uneven level ranges: 5–8 all open aprenda3, 11–13 aprenda5, 18–20
 		// aprenda8.
 		if (level == 1)

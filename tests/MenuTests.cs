@@ -144,6 +144,27 @@ public class MenuTests
         Assert.Equal(loading, PlayerPrefs.GetInt("loading"));
     }
 
+    [Fact]
+    public void PlayAfterAWalkerPlayOpensTheCarLevelThroughLoading()
+    {
+        Game.NewInstall("menu");
+        Scenes.Menu menu = Scenes.BuildMenu();
+        Engine.Frame(0.02f);
+        Host.Tap(Host.Button(menu.Screen, "btplaypedestre"));
+        Assert.Equal("aprendapedestre1", Game.Scene);
+        Host.Tap(Host.Button(Host.Add<carregatela>("botoes"), "menu"));
+        menu = Scenes.BuildMenu();
+        Engine.Frame(0.02f);
+        Host.Tap(Host.Button(menu.Screen, "btplay"));
+        Scenes.Lesson lesson = Scenes.BuildCarLesson();
+        Engine.Frame(0.02f);
+        Host.Tap(lesson.Play);
+        Assert.Equal("loading", Game.Scene);
+        Game.Add(typeof(loadingscreennormal));
+        Engine.Frame(0.02f);
+        Assert.Equal("cena1", Game.Scene);
+    }
+
     [Theory]
     [InlineData(3, 0, 1)]
     [InlineData(0, 5, 5)]
