@@ -401,9 +401,10 @@ public class colisao : MonoBehaviour
       
         }
         
+        // 1 here, so the increment at the end of this method makes the 2 that loses the run.
         if(collision.tag == "obs5")
         {
-            hitcount  =2;
+            hitcount  =1;
         }
         if(collision.tag == "obstaculo53")
         {
@@ -447,10 +448,10 @@ public class colisao : MonoBehaviour
         }
 
         }  
-         // Together with the increment at the end of this method, this trigger adds 2 to hitcount.
+         // Like obs5, this trigger loses the run: the increment at the end of this method makes 2.
          if(collision.tag == "obstaculo62")
         {
-        hitcount ++;
+        hitcount =1;
           
       
         }  
@@ -583,10 +584,10 @@ public class colisao : MonoBehaviour
 	// Set the hit box based on number. If set to clear, empty localCollider
 	public void setHitBox(hitBoxes val)
 	{
-		// The enum's ordinal is used directly as the index into colliders, so the enum order and
-		// the array order must match.
-		if (val != hitBoxes.clear)
-			localCollider.SetPath(0, colliders[(int)val].GetPath(0));
+		// colliders holds frame2 and frame3 only, so frame2box and frame3box index it from
+		// frame2box on; the other values have no frame collider and leave the trigger blank.
+		if (val == hitBoxes.frame2box || val == hitBoxes.frame3box)
+			localCollider.SetPath(0, colliders[val - hitBoxes.frame2box].GetPath(0));
 		else
 			localCollider.pathCount = 0;
 	}

@@ -8,8 +8,8 @@ using UnityEngine.UI;
 public class colisaoemer : MonoBehaviour
 {
     /// <summary>
-    /// The cast indexes colliders, which only holds frame2 and frame3, so only acertobox and
-    /// frame2box are valid slots.
+    /// setHitBox gives frame2box and frame3box the shape of frame2 and frame3, the only entries of
+    /// colliders; the other values leave the trigger blank.
     /// </summary>
     public enum hitBoxes
     {
@@ -152,7 +152,8 @@ public class colisaoemer : MonoBehaviour
         }
         else
         {
-            if (!carroidle.isPlaying)
+            // After an arrival or a loss the idle sound stays stopped.
+            if (!carroidle.isPlaying && !chegou && hitcount < 2)
             {
                 carroandandosom.Stop();
                 carroidle.Play();
@@ -361,10 +362,10 @@ public class colisaoemer : MonoBehaviour
     }
     public void setHitBox(hitBoxes val)
     {
-        if (val != hitBoxes.clear)
+        if (val == hitBoxes.frame2box || val == hitBoxes.frame3box)
         {
             // Replaces path 0 of the runtime collider with the chosen frame's shape.
-            localCollider.SetPath(0, colliders[(int)val].GetPath(0));
+            localCollider.SetPath(0, colliders[val - hitBoxes.frame2box].GetPath(0));
         }
         else
         {

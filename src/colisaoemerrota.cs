@@ -79,7 +79,8 @@ public class colisaoemerrota : MonoBehaviour
         }
         else
         {
-            if (carroidle.isPlaying) { }
+            // After an arrival or a loss the idle sound stays stopped.
+            if (carroidle.isPlaying || chegou || hitcount == 2) { }
             else
             {
                 carroandandosom.Stop();
@@ -202,8 +203,8 @@ public class colisaoemerrota : MonoBehaviour
             carroidle.Stop();
             timer = false;
             freeze();
-            // This arrival sets levell to 21 unconditionally, which can lower saved progress.
-            PlayerPrefs.SetInt("levell", 21);
+            // This arrival raises levell to 21 only when it is lower, so saved progress is kept.
+            if (PlayerPrefs.GetInt("levell", 0) <= 20) PlayerPrefs.SetInt("levell", 21);
         }
         if (collision.tag == "score")
         {
@@ -267,11 +268,11 @@ public class colisaoemerrota : MonoBehaviour
     {
 
 
-        if (val != hitBoxes.clear)
-            //If not set to clear, uses the collider at the chosen index.
-            localCollider.SetPath(0, colliders[(int)val].GetPath(0));
+        if (val == hitBoxes.frame2box || val == hitBoxes.frame3box)
+            //Uses the chosen frame's collider: colliders holds frame2 and frame3.
+            localCollider.SetPath(0, colliders[val - hitBoxes.frame2box].GetPath(0));
         else
-            //Turns it 'blank'.
+            //No frame collider for the other values: turns it 'blank'.
             localCollider.pathCount = 0;
     }
 

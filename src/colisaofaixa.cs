@@ -366,13 +366,13 @@ public class colisaofaixa : MonoBehaviour
     }
 
     /// <summary>
-    /// The enum value is used as an index into colliders, which holds only frame2 and frame3. Only
-    /// acertobox (0) and frame2box (1) map to a path; clear removes the shape.
+    /// colliders holds only frame2 and frame3: frame2box and frame3box take their path, and the
+    /// other values remove the shape.
     /// </summary>
     public void setHitBox(hitBoxes val)
     {
-        if (val != hitBoxes.clear)
-            localCollider.SetPath(0, colliders[(int)val].GetPath(0));
+        if (val == hitBoxes.frame2box || val == hitBoxes.frame3box)
+            localCollider.SetPath(0, colliders[val - hitBoxes.frame2box].GetPath(0));
         else
             localCollider.pathCount = 0;
 

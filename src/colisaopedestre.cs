@@ -85,7 +85,7 @@ public class colisaopedestre : MonoBehaviour
 
     /// <summary>
     /// hitcount is a float compared with ==. It only ever gets whole-number steps, assignments of
-    /// -1, 0 or 2, and ++ or --, so the exact equality holds.
+    /// -1, 0 or 1, and ++ or --, so the exact equality holds.
     /// </summary>
     public float hitcount = 0;
 
@@ -108,8 +108,8 @@ public class colisaopedestre : MonoBehaviour
     private float waitTime = 0.15f;
 
     /// <summary>
-    /// The ordinal of each value is used as an array index in setHitBox. clear is handled
-    /// separately and never indexes.
+    /// setHitBox gives frame2box and frame3box the shape of frame2 and frame3; the other values
+    /// have no frame collider and leave the trigger blank.
     /// </summary>
     public enum hitBoxes
     {
@@ -213,7 +213,7 @@ public class colisaopedestre : MonoBehaviour
         semaforo6.sprite = vermelho;
 
         PlayerPrefs.SetInt("loading", 0);
-        // The order must match hitBoxes: index 0 is frame2 and index 1 is frame3.
+        // setHitBox reads index 0 for frame2box and index 1 for frame3box.
         colliders = new PolygonCollider2D[2]{ frame2, frame3 };
 
         localCollider = gameObject.AddComponent<PolygonCollider2D>();
@@ -504,10 +504,11 @@ public class colisaopedestre : MonoBehaviour
 			obstaculo5.gravityScale = 0.3f; 
 		}
 
+        // 1 here, so the hitcount++ at the end of this method makes the 2 that loses.
         if (collision.tag == "obs5")
         {
 
-            hitcount = 2;
+            hitcount = 1;
 
 
 
@@ -569,10 +570,11 @@ public class colisaopedestre : MonoBehaviour
 
             }
 
+            // Like obs5, this trigger loses: the hitcount++ at the end of this method makes 2.
             if(collision.tag  == "obstaculo62")
             {
 
-                hitcount++;
+                hitcount = 1;
             }
 
         if (collision.tag == "chegada6")
@@ -727,14 +729,14 @@ public class colisaopedestre : MonoBehaviour
     }
 
     /// <summary>
-    /// Copies the first path of the selected frame collider into the local trigger. Only acertobox
-    /// and frame2box map into the two-entry array.
+    /// Copies the first path of the selected frame collider into the local trigger. frame2box and
+    /// frame3box map into the two-entry array; the other values empty the trigger.
     /// </summary>
     public void setHitBox(hitBoxes val)
     {
-        if (val != hitBoxes.clear)
+        if (val == hitBoxes.frame2box || val == hitBoxes.frame3box)
         {
-            localCollider.SetPath(0, colliders[(int)val].GetPath(0));
+            localCollider.SetPath(0, colliders[val - hitBoxes.frame2box].GetPath(0));
         }
         else
         {

@@ -106,7 +106,8 @@ public class colisaorampa : MonoBehaviour
 
         else
         {
-            if (carroidle.isPlaying) { }
+            // After a loss the idle sound stays stopped.
+            if (carroidle.isPlaying || hitcount == 2) { }
             else
             {
                 carroandandosom.Stop();
@@ -483,24 +484,24 @@ public class colisaorampa : MonoBehaviour
     }
 
     /// <summary>
-    /// Copies the first path of the chosen frame collider into the trigger collider; clear empties
-    /// it.
+    /// Copies the first path of the chosen frame collider into the trigger collider; the values
+    /// with no frame collider (acertobox, frame4box, clear) empty it.
     /// </summary>
     public void setHitBox(hitBoxes val)
     {
 
 
-        if (val != hitBoxes.clear)
-            //If not set to clear, uses the collider at the chosen index.
-            localCollider.SetPath(0, colliders[(int)val].GetPath(0));
+        if (val == hitBoxes.frame2box || val == hitBoxes.frame3box)
+            //Uses the chosen frame's collider: colliders holds frame2 and frame3.
+            localCollider.SetPath(0, colliders[val - hitBoxes.frame2box].GetPath(0));
         else
-            //Turns it 'blank'.
+            //No frame collider for the other values: turns it 'blank'.
             localCollider.pathCount = 0;
     }
 
 
     /// <summary>
-    /// Numeric order matters: each value is used as an index into colliders.
+    /// frame2box and frame3box select colliders' two entries; the other values have no collider.
     /// </summary>
     public enum hitBoxes
     {

@@ -236,16 +236,15 @@ public class colisaosemaforo : MonoBehaviour
             passou.Play();
             Debug.Log("chegou");
             chegou = true; btvoltarmenu.enabled = false;
-			// "levell" is written unconditionally, so it holds the last level finished rather than
-			// the highest.
-			PlayerPrefs.SetInt("levell", 2);
+			// "levell" is only raised, so it holds the highest level finished.
+			int level = PlayerPrefs.GetInt("levell", 0);
         leveltemporario = PlayerPrefs.GetInt("leveltemp", 0);
 
         if(leveltemporario <=2)
         {
 
             
-		PlayerPrefs.SetInt("levell", 2);
+		if (level <= 1) PlayerPrefs.SetInt("levell", 2);
 		   PlayerPrefs.SetInt("leveltemp", 2);
         }
 
@@ -272,12 +271,12 @@ public class colisaosemaforo : MonoBehaviour
 			obstaculo6.gravityScale = -0.3f;
       
         }
-		 // Later finishes write "levell" directly, without touching "leveltemp".
+		 // Later finishes raise "levell" only when it is lower, without touching "leveltemp".
 		 if(collision.tag == "chegada2")
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("levell", 3);
+			if (PlayerPrefs.GetInt("levell", 0) <= 2) PlayerPrefs.SetInt("levell", 3);
         }
         if(collision.tag == "obstaculo31")
         {
@@ -292,7 +291,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("levell", 4);
+			if (PlayerPrefs.GetInt("levell", 0) <= 3) PlayerPrefs.SetInt("levell", 4);
         }
         if(collision.tag == "obstaculo41")
         {
@@ -311,7 +310,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("levell", 5);
+			if (PlayerPrefs.GetInt("levell", 0) <= 4) PlayerPrefs.SetInt("levell", 5);
         }
         // On green, the decrement offsets the increment at the end, leaving hitcount unchanged.
         if(collision.tag == "obstaculo51")
@@ -343,9 +342,10 @@ public class colisaosemaforo : MonoBehaviour
       
         }
         
+        // 1 here, so the increment at the end of this method makes the 2 that loses the run.
         if(collision.tag == "obs5")
         {
-            hitcount  =2;
+            hitcount  =1;
         }
         if(collision.tag == "obstaculo53")
         {
@@ -357,7 +357,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("levell", 6);
+			if (PlayerPrefs.GetInt("levell", 0) <= 5) PlayerPrefs.SetInt("levell", 6);
         }
          
           // The car's trigger is enabled only while the light is not green.
@@ -376,9 +376,10 @@ public class colisaosemaforo : MonoBehaviour
         }
 
         }  
+         // Like obs5, this trigger loses the run: the increment at the end of this method makes 2.
          if(collision.tag == "obstaculo62")
         {
-        hitcount ++;
+        hitcount =1;
           
       
         }  
@@ -387,7 +388,7 @@ public class colisaosemaforo : MonoBehaviour
             passou.Play();
         
          chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("levell", 7);
+			if (PlayerPrefs.GetInt("levell", 0) <= 6) PlayerPrefs.SetInt("levell", 7);
         }
          if(collision.tag == "chegada7")
         {
@@ -395,7 +396,7 @@ public class colisaosemaforo : MonoBehaviour
         
          chegou = true; btvoltarmenu.enabled = false;
         
-			PlayerPrefs.SetInt("levell", 8);
+			if (PlayerPrefs.GetInt("levell", 0) <= 7) PlayerPrefs.SetInt("levell", 8);
         }
          if(collision.tag == "obstaculo81")
         {
@@ -416,7 +417,7 @@ public class colisaosemaforo : MonoBehaviour
         {
             passou.Play();
             chegou = true; btvoltarmenu.enabled = false;
-			PlayerPrefs.SetInt("levell", 9);
+			if (PlayerPrefs.GetInt("levell", 0) <= 8) PlayerPrefs.SetInt("levell", 9);
         }
 
 
@@ -471,9 +472,10 @@ public class colisaosemaforo : MonoBehaviour
 	// Set the hit box based on number. If set to clear, empty localCollider
 	public void setHitBox(hitBoxes val)
 	{
-		// The enum ordinal indexes colliders directly, so their order must match.
-		if (val != hitBoxes.clear)
-			localCollider.SetPath(0, colliders[(int)val].GetPath(0));
+		// colliders holds frame2 and frame3 only, so frame2box and frame3box index it from
+		// frame2box on; the other values have no frame collider and leave the trigger blank.
+		if (val == hitBoxes.frame2box || val == hitBoxes.frame3box)
+			localCollider.SetPath(0, colliders[val - hitBoxes.frame2box].GetPath(0));
 		else
 			localCollider.pathCount = 0;
 	}

@@ -58,6 +58,8 @@ public class CarLevelTests
     [InlineData("obstaculo2 obstaculo3", true)]
     [InlineData("obstaculo2 score obstaculo3", false)]
     [InlineData("obstaculo21", false)]
+    [InlineData("obs5", true)]
+    [InlineData("obstaculo61 obstaculo62", true)]
     public void TwoContactsWithoutAScoreLoseTheRun(string contacts, bool lost)
     {
         Scenes.CarLevel level = StopSignLevel();
@@ -114,23 +116,55 @@ public class CarLevelTests
         Game.Won(run.Win, run.Retry, "levell", System.Math.Max(saved, level + 1), level + 1, 2);
     }
 
-    [Theory]
-    [InlineData("chegada", 2)]
-    [InlineData("chegada2", 3)]
-    [InlineData("chegada5", 6)]
-    [InlineData("chegada8", 9)]
-    public void TheOlderStopSignCarKeepsItsProgressInLevell(string tag, int level)
+    static colisaosemaforo OlderCar()
     {
         Scenes.CarLevel run = StopSignLevel();
         colisaosemaforo car = Host.Add<colisaosemaforo>("carro2");
         car.btandarscript = run.Drive.gameObject;
         Host.Fill(car);
         Engine.Frame(0.02f);
-        Host.Touch(car, tag);
-        Engine.Frame(0.02f);
+        return car;
+    }
+
+    [Theory]
+    [InlineData("chegada", 0, 2)]
+    [InlineData("chegada", 9, 9)]
+    [InlineData("chegada2", 0, 3)]
+    [InlineData("chegada5", 0, 6)]
+    [InlineData("chegada5", 9, 9)]
+    [InlineData("chegada8", 0, 9)]
+    public void TheOlderStopSignCarRaisesItsProgressInLevellOnlyWhenLower(string tag, int saved, int level)
+    {
+        colisaosemaforo car = OlderCar();
+        Game.Finish(car, tag, "levell", saved);
         Assert.True(car.chegou);
         Assert.Equal(level, PlayerPrefs.GetInt("levell"));
     }
+
+    [Theory]
+    [InlineData("obs5")]
+    [InlineData("obstaculo61 obstaculo62")]
+    public void TheOlderStopSignCarLosesOnObs5AndARedLightAfterAHit(string contacts)
+    {
+        colisaosemaforo car = OlderCar();
+        Game.Touch(car, contacts);
+        Assert.True(car.perdeusom.isPlaying);
+        Assert.Equal(2f, car.hitcount);
+    }
+
+    [Theory]
+    [InlineData("stop sign")]
+    [InlineData("older stop sign")]
+    [InlineData("emergency")]
+    [InlineData("roundabout")]
+    public void SetHitBoxGivesTheCarsTriggerTheNamedFramesShape(string level) =>
+        Game.HitBoxes(level switch
+        {
+            "stop sign" => StopSignLevel().Car,
+            "older stop sign" => OlderCar(),
+            "emergency" => EmergencyLevel().car,
+            _ => RoundaboutLevel().car,
+        });
 
     static (colisaolombada car, btandarlombada button, andarlombada road, velocidade sign, perderlombada lose,
         ganhoulombada win, retrylombada retry) BumpLevel()
@@ -501,5 +535,16 @@ public class CarLevelTests
         var run = RoundaboutLevel();
         Game.Finish(run.car, tag, "levell", saved);
         Game.Won(run.win, run.retry, "levell", level, 22, 2);
+    }
+
+    [Theory]
+    [InlineData(5, 21)]
+    [InlineData(23, 23)]
+    public void TheThirdRoundaboutFinishRaisesTheSavedLevelTo21OnlyWhenLower(int saved, int level)
+    {
+        var run = RoundaboutLevel();
+        Game.Finish(run.car, "chegada3", "levell", saved);
+        Assert.True(Scenes.Shown(run.win));
+        Assert.Equal(level, PlayerPrefs.GetInt("levell"));
     }
 }

@@ -66,6 +66,24 @@ static class Game
     /// <summary>Whether the advance button is enabled.</summary>
     public static bool Advance(MonoBehaviour retry) => (Field<Button>(retry, "avancarfase") ?? Field<Button>(retry, "ganhou")).enabled;
 
+    /// <summary>
+    /// setHitBox, as an animation event calls it once the level has started: frame2box and frame3box give the
+    /// car's own trigger the shape of frame2 and frame3, and every other value leaves it blank.
+    /// </summary>
+    public static void HitBoxes(MonoBehaviour car)
+    {
+        Vector2[] frame2 = { new Vector2(2f, 0f) }, frame3 = { new Vector2(3f, 0f) };
+        Field<PolygonCollider2D>(car, "frame2").SetPath(0, frame2);
+        Field<PolygonCollider2D>(car, "frame3").SetPath(0, frame3);
+        PolygonCollider2D trigger = car.GetComponent<PolygonCollider2D>();
+        foreach ((string box, Vector2[] shape) in new[] { ("frame3box", frame3), ("acertobox", null), ("frame2box", frame2),
+            ("frame4box", null), ("frame3box", frame3), ("clear", null) })
+        {
+            car.GetType().GetMethod("setHitBox").Invoke(car, new[] { Enum.Parse(car.GetType().GetNestedType("hitBoxes"), box) });
+            Assert.Equal(shape, trigger.pathCount == 0 ? null : trigger.GetPath(0));
+        }
+    }
+
     public static T Field<T>(object script, string name) where T : class =>
         script.GetType().GetField(name)?.GetValue(script) as T;
 }

@@ -98,6 +98,30 @@ public class WalkerLevelTests
         Assert.Equal(cleared, Game.Advance(level.retry));
     }
 
+    [Theory]
+    [InlineData("obs5")]
+    [InlineData("obstaculo61 obstaculo62")]
+    public void Obs5AndARedLightAfterAHitLoseTheCrossing(string contacts)
+    {
+        var level = CrossingLevel();
+        Game.Touch(level.walker, contacts);
+        Engine.Frame(0.02f);
+        Assert.True(level.walker.perdeusom.isPlaying);
+        Game.Lost(level.lose, level.retry);
+    }
+
+    [Theory]
+    [InlineData("crossing")]
+    [InlineData("walkway")]
+    [InlineData("crosswalk")]
+    public void SetHitBoxGivesTheWalkersTriggerTheNamedFramesShape(string level) =>
+        Game.HitBoxes(level switch
+        {
+            "crossing" => CrossingLevel().walker,
+            "walkway" => WalkwayLevel().walker,
+            _ => CrosswalkLevel().walker,
+        });
+
     [Fact]
     public void AScoredCrossingAsksForNewLooks()
     {
