@@ -48,6 +48,9 @@ public class btbaixo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     public void OnPointerUp(PointerEventData eventData)
     {
         personagem.active = true;
+        hitchao1.enabled = true;
+        hitchao2.enabled = true;
+        hitchao3.enabled = true;
         pressing = false;
     }
 
@@ -72,8 +75,8 @@ public class btbaixo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
             tempo += Time.deltaTime;
             tempo = Mathf.Clamp(tempo, 0, 6f);
 
-            // The ground colliders stay off from the first held frame. Only the score2 trigger in
-            // colisaopedestre turns them back on.
+            // The ground colliders stay off from the first held frame until the button is
+            // released.
             hitchao1.enabled = false;
             hitchao2.enabled = false;
             hitchao3.enabled = false;
@@ -88,10 +91,10 @@ public class btbaixo : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
             olhandobaixo.enabled = false;
 
         }
-        // The block runs on every frame while tempo >= 1, not just once. The flags it sets are
-        // idempotent.
+        // The block runs on every frame while tempo >= 1. The sound plays once, when the look
+        // completes; the flags it sets are idempotent.
         if(tempo >= 1){
-        olhou.Play();
+        if (olhoubaixo == false) olhou.Play();
         Debug.Log("olhoubaixo");
         olhar.pontoolhar = false;
         olhoubaixo = true;

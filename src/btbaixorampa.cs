@@ -41,6 +41,9 @@ public class btbaixorampa : MonoBehaviour, IPointerDownHandler, IPointerUpHandle
     public void OnPointerUp(PointerEventData eventData)
     {
         personagem.active = true;
+        hitchao1.enabled = true;
+        hitchao2.enabled = true;
+        hitchao3.enabled = true;
 
         pressing = false;
 
@@ -79,11 +82,10 @@ public class btbaixorampa : MonoBehaviour, IPointerDownHandler, IPointerUpHandle
             olhandobaixo.enabled = false;
 
         }
-        // Runs every frame while held past 1 second, so the sound restarts each frame until
-        // release.
+        // Runs every frame while held past 1 second; the sound plays once, when the look completes.
         if (tempo >= 1)
         {
-            olhou.Play();
+            if (!olhoubaixo) olhou.Play();
             Debug.Log("olhoubaixo");
             c.pontoolhar = false;
             olhoubaixo = true;

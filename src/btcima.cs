@@ -47,6 +47,9 @@ public class btcima : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     public void OnPointerUp(PointerEventData eventData)
     {
         personagem.active = true;
+        hitchao1.enabled = true;
+        hitchao2.enabled = true;
+        hitchao3.enabled = true;
         pressing = false;
     }
 
@@ -86,7 +89,7 @@ public class btcima : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         // Crossing 1 second clears pontoolhar. btbaixo reads that flag too, so either button can
         // consume the reset.
         if(tempo >= 1){
-        olhou.Play();
+        if (olhoucima == false) olhou.Play();
         Debug.Log("olhoucima");
         olhar.pontoolhar = false;
         olhoucima = true;

@@ -89,6 +89,7 @@ public class WalkerLevelTests
         Assert.True(level.up.gameObject.activeSelf && level.down.gameObject.activeSelf);
         Look(level.up, upHolds);
         Look(level.down, downHolds);
+        Assert.True(level.up.hitchao1.enabled && level.down.hitchao1.enabled);
         Host.Touch(level.walker, "obstaculo32");
         Engine.Frame(0.02f);
         Assert.Equal(!cleared, level.walker.perdeusom.isPlaying);
@@ -96,6 +97,19 @@ public class WalkerLevelTests
         Assert.All(level.movers, mover => Assert.Equal(cleared ? -5f : 0f, mover.speed));
         Assert.Equal(!cleared, Game.Back(level.retry));
         Assert.Equal(cleared, Game.Advance(level.retry));
+    }
+
+    [Fact]
+    public void ALookPlaysItsSoundOnceWhenItCompletes()
+    {
+        var level = CrossingLevel();
+        Host.Touch(level.walker, "obstaculo31");
+        Host.Press(level.down);
+        Engine.Run(1.1f);
+        Assert.True(level.down.olhou.isPlaying);
+        level.down.olhou.Stop();
+        Engine.Run(0.5f);
+        Assert.False(level.down.olhou.isPlaying);
     }
 
     [Theory]
@@ -230,6 +244,7 @@ public class WalkerLevelTests
         Host.Touch(level.walker, "obstaculo31");
         Engine.Frame(0.02f);
         Look(level.look, holds);
+        Assert.True(level.look.hitchao1.enabled && level.look.hitchao2.enabled && level.look.hitchao3.enabled);
         Assert.Equal(looked, level.look.olhoubaixo);
         Assert.Equal(looked ? "imgcimacompleto" : null, level.look.GetComponent<Image>().sprite?.name);
     }
