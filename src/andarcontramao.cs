@@ -59,9 +59,8 @@ public class andarcontramao : MonoBehaviour
         {
             speed = 0f;
         }
-        // This check comes after the fim and chegou checks and sets -5, so a finished or arrived
-        // run still moves again whenever paracenario is false.
-        if(colisao2.paracenario == false)
+        // The road moves again once paracenario is cleared, unless the run is over or arrived.
+        if(colisao2.paracenario == false && colisao2.fim == false && colisao2.chegou == false)
         {
             speed = -5f;
         }

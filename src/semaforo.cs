@@ -52,10 +52,13 @@ public class semaforo : MonoBehaviour
     if(temposemaforo>=11){
     temposemaforo = 0;}
 
-    // The obstacle is only ever enabled here, so after the first time it stays on through green.
+    // The obstacle is on until green and off from 5 on, as the sprite turns green.
     if (temposemaforo <= 5) {
         obstaculo11.enabled = true;
     } 
+    if (temposemaforo >= 5) {
+        obstaculo11.enabled = false;
+    }
     }
     
 }

@@ -100,6 +100,7 @@ public class CarLevelTests
         Assert.All(new[] { car.semaforo1, car.semaforo2, car.semaforo3, car.semaforo4, car.semaforo5 },
             light => Assert.Equal(sprite, light.sprite.name));
         Assert.Equal(sprite, level.Light.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal(barriers, level.Light.obstaculo11.enabled);
         Assert.All(new[] { car.obstaculosemaforo1, car.obstaculosemaforo2, car.obstaculosemaforo3, car.obstaculosemaforo4,
             car.obstaculosemaforo5 }, barrier => Assert.Equal(barriers, barrier.enabled));
     }
@@ -386,9 +387,12 @@ public class CarLevelTests
     public void AWrongWayObstacleLosesTheTurnLevel()
     {
         var level = TurnLevel();
+        Host.Touch(level.car, "paracenario");
+        Host.Tap(level.car.baixo);
         Host.Touch(level.car, "obstaculocontra");
         Engine.Frame(0.02f);
         float x = X(level.road);
+        Host.Tap(level.car.baixo);
         Engine.Run(0.5f);
         Assert.Equal(x, X(level.road));
         Game.Lost(level.lose, level.retry);
