@@ -519,10 +519,8 @@ public class lingua : MonoBehaviour {
             descricao5.text = "Klicken und halten, um die Geschwindigkeit zu reduzieren, loslassen, um zur normalen Geschwindigkeit zurückzukehren, beachten Sie die Platten, die die maximale Geschwindigkeit anzuzeigen.";
             titulo6.text = "Arbeiten auf der Strecke";
             descricao6.text = "Klicken Sie, um von den Werken abweichen, gehen mit Aufmerksamkeit!";
-            // Card 7 in this branch gets exactly the same title and description as card 6.
-            // Whatever card 7 shows in other languages, German players see this text.
-            titulo7.text = "Arbeiten auf der Strecke";
-            descricao7.text = "Klicken Sie, um von den Werken abweichen, gehen mit Aufmerksamkeit!";
+            titulo7.text = "Vorgeschriebene Fahrtrichtung";
+            descricao7.text = "Klicken Sie auf den Pfeil in die Richtung, die das Schild erlaubt";
             titulo8.text = "Rettungsfahrzeuge";
             descricao8.text = "Rettungsfahrzeuge in Betrieb, haben immer Präferenz";
             titulo9.text = "Kreis";

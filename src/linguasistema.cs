@@ -50,7 +50,9 @@ public class linguasistema : MonoBehaviour
     }
 
     //6 - CHINES
-    if(Application.systemLanguage==SystemLanguage.Chinese){
+    // Devices report Chinese by its script, simplified or traditional; both get code 6.
+    if(Application.systemLanguage==SystemLanguage.Chinese || Application.systemLanguage==SystemLanguage.ChineseSimplified
+        || Application.systemLanguage==SystemLanguage.ChineseTraditional){
         
         PlayerPrefs.SetFloat("linguaa",6);
     }

@@ -27,6 +27,7 @@ public class MenuTests
     [InlineData("es-ES", 4f)]
     [InlineData("ja-JP", 5f)]
     [InlineData("zh-CN", 6f)]
+    [InlineData("zh-TW", 6f)]
     [InlineData("id-ID", 7f)]
     [InlineData("fr-FR", 8f)]
     [InlineData("it-IT", 10f)]
@@ -107,6 +108,7 @@ public class MenuTests
         Engine.Frame(0.02f);
         Assert.Equal(win, lesson.Texts.voceganhou.text);
         Assert.All(texts, text => Assert.Equal(win == "scene", text.text == "scene"));
+        Assert.Equal(win == "scene", lesson.Texts.titulo7.text == lesson.Texts.titulo6.text);
     }
 
     public static IEnumerable<object[]> Narrations() =>

@@ -219,7 +219,7 @@ namespace UnityEngine
 
         public static void LoadLevel(int index) => Engine.Load(index);
 
-        /// <summary>The device's language: the process's UI culture.</summary>
+        /// <summary>The device's language: the process's UI culture. Chinese is reported by its script, as phones do.</summary>
         public static SystemLanguage systemLanguage =>
             System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName switch
             {
@@ -228,7 +228,9 @@ namespace UnityEngine
                 "ru" => SystemLanguage.Russian,
                 "es" => SystemLanguage.Spanish,
                 "ja" => SystemLanguage.Japanese,
-                "zh" => SystemLanguage.Chinese,
+                "zh" => Traditional(System.Globalization.CultureInfo.CurrentUICulture)
+                    ? SystemLanguage.ChineseTraditional
+                    : SystemLanguage.ChineseSimplified,
                 "id" => SystemLanguage.Indonesian,
                 "fr" => SystemLanguage.French,
                 "it" => SystemLanguage.Italian,
@@ -239,12 +241,27 @@ namespace UnityEngine
                 "ko" => SystemLanguage.Korean,
                 _ => SystemLanguage.Unknown,
             };
+
+        /// <summary>Whether the culture or one of its parents is zh-Hant (zh-TW, zh-HK, zh-MO).</summary>
+        static bool Traditional(System.Globalization.CultureInfo culture)
+        {
+            for (; culture.Name != ""; culture = culture.Parent)
+            {
+                if (culture.Name == "zh-Hant")
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
     }
 
     public enum SystemLanguage
     {
         Arabic,
         Chinese,
+        ChineseSimplified,
+        ChineseTraditional,
         Dutch,
         English,
         French,
