@@ -57,7 +57,7 @@ public class carrocontra : MonoBehaviour
     }
     private void Update()
     {
-        pontos.text = string.Empty + pontuacao;
+        pontos.text = "" + pontuacao;
         
     }
     private void OnTriggerEnter2D(Collider2D collision)

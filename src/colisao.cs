@@ -189,7 +189,7 @@ public class colisao : MonoBehaviour
         }
 
          
-		score.text = string.Empty + pontuacao;
+		score.text = "" + pontuacao;
 
 	   // timer is set by any trigger entry. For the first 2 seconds obstaculo1 gets gravity every
 	   // frame. At 5.7 seconds DisableRagdoll freezes it and stops the timer.

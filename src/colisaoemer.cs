@@ -161,7 +161,7 @@ public class colisaoemer : MonoBehaviour
 
             }
         }
-        score.text = string.Empty + pontuacao;
+        score.text = "" + pontuacao;
         // timer is only ever set false here, so this obstacle sequence runs only if it is set true
         // somewhere else.
         if (timer == true)

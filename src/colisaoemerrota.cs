@@ -89,7 +89,7 @@ public class colisaoemerrota : MonoBehaviour
 
         }
 
-        score.text = string.Empty + pontuacao;
+        score.text = "" + pontuacao;
         if (timer)
         {
             //temporizador que ira calcular o tempo que o personagem ta fore da area de hitbox correta

@@ -89,7 +89,7 @@ public class colisaofaixa : MonoBehaviour
             }
         }
         // Float to text, so a half point shows as "0.5" and whole points show as "1", "2".
-        score.text = string.Empty + pontuacao;
+        score.text = "" + pontuacao;
         if (timer == true)
         {
             tempo += Time.deltaTime;

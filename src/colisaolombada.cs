@@ -43,7 +43,7 @@ public class colisaolombada : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        pontos.text =string.Empty + pontuacao;
+        pontos.text = "" + pontuacao;
 
          btandarlombada c = andar.GetComponent<btandarlombada>();
         // perder follows the button: input 1 is slow and passes bumps, and 2 is fast and loses at

@@ -173,7 +173,7 @@ public class colisaopedestre : MonoBehaviour
         }
 
         // Concatenating with an empty string turns the int score into display text.
-        score.text = string.Empty + pontuacao;
+        score.text = "" + pontuacao;
 
 
 

@@ -115,7 +115,7 @@ public class colisaorampa : MonoBehaviour
         }
 
         // Concatenating with an empty string turns the float into text, e.g. 1.5 shows as "1.5".
-        score.text = string.Empty + pontuacao;
+        score.text = "" + pontuacao;
 
         // The timer starts on obstacle triggers; after about 5.7 seconds the hit state is cleared
         // so a missed hit does not linger.

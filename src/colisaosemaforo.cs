@@ -175,7 +175,7 @@ public class colisaosemaforo : MonoBehaviour
         }
 
          
-		score.text = string.Empty + pontuacao;
+		score.text = "" + pontuacao;
 
 	   // For 2 seconds after a trigger, obstaculo1 falls. At 5.7 seconds it is frozen and the hit
 	   // state cleared. The clamp at 6 keeps 5.7 reachable.

@@ -136,7 +136,7 @@ public class carrocone : MonoBehaviour
     void Update()
     {
         // Shows the score; with 0.5 per coin, three coins display 1.5.
-        pontos.text = string.Empty + pontuacao;
+        pontos.text = "" + pontuacao;
     }
     void OnTriggerEnter2D(Collider2D collision)
     {
