@@ -59,7 +59,7 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	public void menu()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("menu");
+		SceneManager.LoadScene("menu");
 	}
 	/// <summary>
 	/// The saved "loading" code picks the loading scene: 2, 3 and 4 each select one, any other
@@ -71,19 +71,19 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Debug.Log("LOAADDDD::::::    " + load);
 		if (load == 2)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("loadingtemp");
+			SceneManager.LoadScene("loadingtemp");
 		}
 		else if (load == 3)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("loadingtemppedestre");
+			SceneManager.LoadScene("loadingtemppedestre");
 		}
 		else if (load == 4)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("loadingpedestre");
+			SceneManager.LoadScene("loadingpedestre");
 		}
 		else
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("loading");
+			SceneManager.LoadScene("loading");
 		}
 
 	}
@@ -100,36 +100,36 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// levels outside 1–8 load nothing.
 		if (levelpedestre == 1)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre1");
+			SceneManager.LoadScene("aprendapedestre1");
 		}
 		if (levelpedestre == 2)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre1");
+			SceneManager.LoadScene("aprendapedestre1");
 		}
 
 		if (levelpedestre == 3)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre2");
+			SceneManager.LoadScene("aprendapedestre2");
 		}
 		if (levelpedestre == 4)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre2");
+			SceneManager.LoadScene("aprendapedestre2");
 		}
 		if (levelpedestre == 5)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre3");
+			SceneManager.LoadScene("aprendapedestre3");
 		}
 		if (levelpedestre == 6)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre3");
+			SceneManager.LoadScene("aprendapedestre3");
 		}
 		if (levelpedestre == 7)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre4");
+			SceneManager.LoadScene("aprendapedestre4");
 		}
 		if (levelpedestre == 8)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre4");
+			SceneManager.LoadScene("aprendapedestre4");
 		}
 
 	}
@@ -143,108 +143,108 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// aprenda8.
 		if (level == 1)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda1");
+			SceneManager.LoadScene("aprenda1");
 		}
 		if (level == 2)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda1");
+			SceneManager.LoadScene("aprenda1");
 		}
 
 		if (level == 3)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda2");
+			SceneManager.LoadScene("aprenda2");
 		}
 		if (level == 4)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda2");
+			SceneManager.LoadScene("aprenda2");
 		}
 		if (level == 5)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+			SceneManager.LoadScene("aprenda3");
 		}
 		if (level == 6)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+			SceneManager.LoadScene("aprenda3");
 		}
 
 		if (level == 7)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+			SceneManager.LoadScene("aprenda3");
 		}
 		if (level == 8)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+			SceneManager.LoadScene("aprenda3");
 		}
 		if (level == 9)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda4");
+			SceneManager.LoadScene("aprenda4");
 		}
 		if (level == 10)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda4");
+			SceneManager.LoadScene("aprenda4");
 		}
 
 		if (level == 11)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+			SceneManager.LoadScene("aprenda5");
 		}
 		if (level == 12)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+			SceneManager.LoadScene("aprenda5");
 		}
 
 		if (level == 13)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+			SceneManager.LoadScene("aprenda5");
 		}
 		if (level == 14)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda6");
+			SceneManager.LoadScene("aprenda6");
 		}
 
 		if (level == 15)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda6");
+			SceneManager.LoadScene("aprenda6");
 		}
 		if (level == 16)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda7");
+			SceneManager.LoadScene("aprenda7");
 		}
 		if (level == 17)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda7");
+			SceneManager.LoadScene("aprenda7");
 		}
 
 		if (level == 18)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+			SceneManager.LoadScene("aprenda8");
 		}
 
 		if (level == 19)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+			SceneManager.LoadScene("aprenda8");
 		}
 		if (level == 20)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+			SceneManager.LoadScene("aprenda8");
 		}
 		if (level == 21)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda9");
+			SceneManager.LoadScene("aprenda9");
 		}
 		if (level == 22)
 		{
-			UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda9");
+			SceneManager.LoadScene("aprenda9");
 		}
 
 	}
 	public void colorir()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("colorir");
+		SceneManager.LoadScene("colorir");
 	}
 	public void linguagem()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("linguagem");
+		SceneManager.LoadScene("linguagem");
 	}
 	/// <summary>
 	/// Resets paint.semanuncio before returning to the menu.
@@ -252,206 +252,206 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	public void voltarcolor()
 	{
 		paint.semanuncio = false;
-		UnityEngine.SceneManagement.SceneManager.LoadScene("menu");
+		SceneManager.LoadScene("menu");
 	}
 	public void telatividade()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("telatividade");
+		SceneManager.LoadScene("telatividade");
 	}
 	public void atividade1()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("atividade1");
+		SceneManager.LoadScene("atividade1");
 	}
 	public void atividade2()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("atividade2");
+		SceneManager.LoadScene("atividade2");
 	}
 	public void cenapedestre1()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre1");
+		SceneManager.LoadScene("pedestre1");
 	}
 	public void cenapedestre2()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre2");
+		SceneManager.LoadScene("pedestre2");
 	}
 	public void cenapedestre3()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre3");
+		SceneManager.LoadScene("pedestre3");
 	}
 	public void cenapedestre4()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre4");
+		SceneManager.LoadScene("pedestre4");
 	}
 	public void cenapedestre5()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre5");
+		SceneManager.LoadScene("pedestre5");
 	}
 	public void cenapedestre6()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre6");
+		SceneManager.LoadScene("pedestre6");
 	}
 	public void cenapedestre7()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre7");
+		SceneManager.LoadScene("pedestre7");
 	}
 	public void cenapedestre8()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre8");
+		SceneManager.LoadScene("pedestre8");
 	}
 	public void cenapedestre9()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre9");
+		SceneManager.LoadScene("pedestre9");
 	}
 	public void cenapedestre10()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("pedestre10");
+		SceneManager.LoadScene("pedestre10");
 	}
 	public void cena1()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena1");
+		SceneManager.LoadScene("cena1");
 	}
 	public void cena2()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena2");
+		SceneManager.LoadScene("cena2");
 	}
 	public void cena3()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena3");
+		SceneManager.LoadScene("cena3");
 	}
 	public void cena4()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena4");
+		SceneManager.LoadScene("cena4");
 	}
 	public void cena5()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena5");
+		SceneManager.LoadScene("cena5");
 	}
 	public void cena6()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena6");
+		SceneManager.LoadScene("cena6");
 	}
 	public void cena7()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena7");
+		SceneManager.LoadScene("cena7");
 	}
 	public void cena8()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena8");
+		SceneManager.LoadScene("cena8");
 	}
 	public void cena9()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena9");
+		SceneManager.LoadScene("cena9");
 	}
 	public void cena10()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena10");
+		SceneManager.LoadScene("cena10");
 	}
 	public void cena11()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena11");
+		SceneManager.LoadScene("cena11");
 	}
 	public void cena12()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena12");
+		SceneManager.LoadScene("cena12");
 	}
 	public void cena13()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena13");
+		SceneManager.LoadScene("cena13");
 	}
 	public void cena14()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena14");
+		SceneManager.LoadScene("cena14");
 	}
 	public void cena15()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena15");
+		SceneManager.LoadScene("cena15");
 	}
 	public void cena16()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena16");
+		SceneManager.LoadScene("cena16");
 	}
 	public void cena17()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena17");
+		SceneManager.LoadScene("cena17");
 	}
 	public void cena18()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena18");
+		SceneManager.LoadScene("cena18");
 	}
 	public void cena19()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena19");
+		SceneManager.LoadScene("cena19");
 	}
 	public void cena20()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("cena20");
+		SceneManager.LoadScene("cena20");
 	}
 	public void aprenderpedestre1()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre1");
+		SceneManager.LoadScene("aprendapedestre1");
 	}
 	public void aprenderpedestre2()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre2");
+		SceneManager.LoadScene("aprendapedestre2");
 	}
 	public void aprenderpedestre3()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre3");
+		SceneManager.LoadScene("aprendapedestre3");
 	}
 	public void aprenderpedestre4()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprendapedestre4");
+		SceneManager.LoadScene("aprendapedestre4");
 	}
 	public void aprender1()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda1");
+		SceneManager.LoadScene("aprenda1");
 	}
 	public void aprender2()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda2");
+		SceneManager.LoadScene("aprenda2");
 	}
 	public void aprender3()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda3");
+		SceneManager.LoadScene("aprenda3");
 	}
 	public void aprender4()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda4");
+		SceneManager.LoadScene("aprenda4");
 	}
 	public void aprender5()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda5");
+		SceneManager.LoadScene("aprenda5");
 	}
 	public void aprender6()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda6");
+		SceneManager.LoadScene("aprenda6");
 	}
 	public void aprender7()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda7");
+		SceneManager.LoadScene("aprenda7");
 	}
 	public void aprender8()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("aprenda8");
+		SceneManager.LoadScene("aprenda8");
 	}
 	public void telalistacarro()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("telacarro");
+		SceneManager.LoadScene("telacarro");
 	}
 	public void telalistapedestre()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("telapedestre");
+		SceneManager.LoadScene("telapedestre");
 	}
 	public void loadingpedestre()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("loadingpedestre");
+		SceneManager.LoadScene("loadingpedestre");
 	}
 	public void loadingatividade()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("loadingatividade");
+		SceneManager.LoadScene("loadingatividade");
 	}
 	public void loadingatividade2()
 	{
-		UnityEngine.SceneManagement.SceneManager.LoadScene("loadingatividade2");
+		SceneManager.LoadScene("loadingatividade2");
 	}
 }
