@@ -31,26 +31,26 @@ public GameObject ganhou;
 
 	void Update () {
 		colisao c = telaperdeu1.GetComponent <colisao> ();
-		andar i = andarr.GetComponent <andar> ();
-		andar l = andarr2.GetComponent <andar> ();
-		andar o = andarr3.GetComponent <andar> ();
-		andar x = andarr4.GetComponent <andar> ();
-		andar y = andarr5.GetComponent <andar> ();
-		andar ad = ganhou.GetComponent <andar> ();
+		andar andar1 = andarr.GetComponent <andar> ();
+		andar andar2 = andarr2.GetComponent <andar> ();
+		andar andar3 = andarr3.GetComponent <andar> ();
+		andar andar4 = andarr4.GetComponent <andar> ();
+		andar andar5 = andarr5.GetComponent <andar> ();
+		andar andarganhou = ganhou.GetComponent <andar> ();
 		// At two hits every listed mover stops and input is capped at 0.5 before the normal ramp
 		// runs.
 		if (c.hitcount == 2f) {
-			i.speed = 0f;
-			l.speed = 0f;
-			o.speed = 0f;
-			ad.speed = 0f;
-			x.speed = 0f;
-			y.speed = 0f;
+			andar1.speed = 0f;
+			andar2.speed = 0f;
+			andar3.speed = 0f;
+			andarganhou.speed = 0f;
+			andar4.speed = 0f;
+			andar5.speed = 0f;
 			input = Mathf.Clamp(input,0f,0.5f);
 		}
 		if(c.chegou)
 			{
-				ad.speed = 0f;
+				andarganhou.speed = 0f;
 				input = Mathf.Clamp(input,0f,0.5f);
 			}
 		// With sensitility at -3, holding lowers input by 3 per second and releasing raises it, so

@@ -36,18 +36,18 @@ public class Botaoandarrota : MonoBehaviour, IPointerDownHandler, IPointerUpHand
     void Update()
     {
         colisaoemerrota c = telaperdeu1.GetComponent<colisaoemerrota>();
-        andarrota i = andarr.GetComponent<andarrota>();
+        andarrota andar1 = andarr.GetComponent<andarrota>();
 
         if (c.hitcount == 2)
         {
-            i.speed = 0;
+            andar1.speed = 0;
             // Limiting input to 0.5 on a win or a loss keeps it from reaching 1, which
             // colisaoemerrota treats as moving.
             input = Mathf.Clamp(input, 0f, 0.5f);
         }
         if (c.chegou == true)
         {
-            i.speed = 0;
+            andar1.speed = 0;
             input = Mathf.Clamp(input, 0f, 0.5f);
         }
          if (pressing)

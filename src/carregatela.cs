@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class carregatela : MonoBehaviour
 {
-	int levemtempopedestre;
+	int leveltempopedestre;
 	int leveltempo;
 	public float nlingua = 0f;
 	public int level = 0;
@@ -27,8 +27,8 @@ Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		nlingua = PlayerPrefs.GetFloat("linguaa", 0f);
 		level = PlayerPrefs.GetInt("levell", 0);
 		levelpedestre = PlayerPrefs.GetInt("levelpedestre", 0);
-		levemtempopedestre = PlayerPrefs.GetInt("leveltemppedestre", 0);
-		if (levemtempopedestre == 0)
+		leveltempopedestre = PlayerPrefs.GetInt("leveltemppedestre", 0);
+		if (leveltempopedestre == 0)
 		{
 			PlayerPrefs.SetInt("leveltemppedestre", 1);
 		}

@@ -66,10 +66,10 @@ public class colisaofaixa : MonoBehaviour
     {
         // Runs every frame, so this fills the console while the scene is open.
         Debug.Log("hitcount:    " + hitcount);
-        andarfaixa y = btandarscript.GetComponent<andarfaixa>();
+        andarfaixa c = btandarscript.GetComponent<andarfaixa>();
         // Exact float comparison: only a speed of exactly -5 counts as driving, so any other
         // value, including other negative ones, plays the idle sound.
-        if (y.speed == -5f)
+        if (c.speed == -5f)
         {
             // Each branch starts its sound only when it is not already playing, so a sound never
             // restarts every frame.
@@ -168,8 +168,8 @@ public class colisaofaixa : MonoBehaviour
             chegou = true;
             // This tag reads the andarrampa component, while the other tags read andarfaixa from
             // the same object.
-            andarrampa i = this.andarrampa.GetComponent<andarrampa>();
-            i.speed = 0f;
+            andarrampa c = this.andarrampa.GetComponent<andarrampa>();
+            c.speed = 0f;
             btvoltarmenu.enabled = false;
             level = PlayerPrefs.GetInt("levell", 0);
             leveltemporario = PlayerPrefs.GetInt("leveltemp", 0);
