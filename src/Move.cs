@@ -16,9 +16,8 @@ public class Move : MonoBehaviour
         materialAtual = GetComponent<Renderer>().material;
 
 
-        Button btn = teste.GetComponent<Button>();
         // A click also runs Update, adding one extra scroll step per click.
-        btn.onClick.AddListener(Update);
+        teste.onClick.AddListener(Update);
     }
 
     // Update is called once per frame

@@ -30,14 +30,8 @@ public class andarcontramao : MonoBehaviour
     void Start()
     {
         carro = GetComponent<Rigidbody2D>();
-        BoxCollider2D pararr = parar.GetComponent<BoxCollider2D>();
-        BoxCollider2D parar2r = parar2.GetComponent<BoxCollider2D>();
-        BoxCollider2D parar3r = parar3.GetComponent<BoxCollider2D>();
-        BoxCollider2D parar4r = parar4.GetComponent<BoxCollider2D>();
-        Button cimaa = cima.GetComponent<Button>();
-        Button baixoo = baixo.GetComponent<Button>();
-        baixoo.onClick.AddListener(descercarro);
-        cimaa.onClick.AddListener(subircarro);
+        baixo.onClick.AddListener(descercarro);
+        cima.onClick.AddListener(subircarro);
         cima.enabled = false;
         _component = _button.GetComponent<btandarcontra>();
     }
@@ -83,7 +77,7 @@ public class andarcontramao : MonoBehaviour
             parar4.enabled = false;
         }
         // With speed -5 and input 1 this moves 5 units per second toward negative x.
-        transform.Translate((speed) * (_component.input) * Time.deltaTime, 0f, 0f);
+        transform.Translate(speed * _component.input * Time.deltaTime, 0f, 0f);
     }
     /// <summary>
     /// Both buttons only clear paracenario so the road moves again; the lane change itself is done

@@ -17,6 +17,6 @@ public class andaremer : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        transform.Translate((speed) * (_component.input) * Time.deltaTime, 0f, 0f);
+        transform.Translate(speed * _component.input * Time.deltaTime, 0f, 0f);
     }
 }

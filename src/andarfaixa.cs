@@ -18,7 +18,7 @@ public class andarfaixa : MonoBehaviour
     void Update()
     {
         // At -5 this moves 5 units per second toward negative x.
-        transform.Translate((speed) * (1) * Time.deltaTime, 0f, 0f);
+        transform.Translate(speed * Time.deltaTime, 0f, 0f);
     }
     
 }

@@ -23,10 +23,8 @@ public class btandarcontra : MonoBehaviour
     {
         // Starts in lane 1 with input fixed at 1; nothing here changes input afterwards.
         clique = 1;
-        Button btcimaa = btcima.GetComponent<Button>();
-        Button btbaixoo = btbaixo.GetComponent<Button>();
-        btbaixoo.onClick.AddListener(baixo);
-        btcimaa.onClick.AddListener(cima);
+        btbaixo.onClick.AddListener(baixo);
+        btcima.onClick.AddListener(cima);
         input = 1;
     }
     public void cima()

@@ -39,8 +39,6 @@ public class carrocontra : MonoBehaviour
     {
         // Resets to 0 on every load; finishing a level sets it to 2.
         PlayerPrefs.SetInt("loading", 0);
-        Button cimaa = cima.GetComponent<Button>();
-        Button baixoo = baixo.GetComponent<Button>();
         chegou = false;
         colliders = new PolygonCollider2D[] { frame2, frame3 };
         // The trigger collider is added when the game runs, so the scene needs no collider of its

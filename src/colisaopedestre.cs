@@ -214,7 +214,7 @@ public class colisaopedestre : MonoBehaviour
 
         PlayerPrefs.SetInt("loading", 0);
         // setHitBox reads index 0 for frame2box and index 1 for frame3box.
-        colliders = new PolygonCollider2D[2]{ frame2, frame3 };
+        colliders = new PolygonCollider2D[]{ frame2, frame3 };
 
         localCollider = gameObject.AddComponent<PolygonCollider2D>();
         carro = gameObject.AddComponent<BoxCollider2D>();

@@ -60,8 +60,7 @@ public class btandarcone : MonoBehaviour
         // clique only ever holds 1 or 2: 1 means normal gravity and 2 means inverted.
         clique = 1;
         
-        Button bclique = btandar.GetComponent<Button>();
-        bclique.onClick.AddListener(clicou);
+        btandar.onClick.AddListener(clicou);
         // input is the multiplier andarcone applies to speed; it is set to 1 here and never
         // changed.
         input = 1;
@@ -126,7 +125,7 @@ public class carrocone : MonoBehaviour
         colliders = new PolygonCollider2D[]{frame2, frame3};
         // The trigger collider is added at runtime, so the car object should not already carry its
         // own BoxCollider2D.
-        carro = gameObject.AddComponent<BoxCollider2D>() as BoxCollider2D;
+        carro = gameObject.AddComponent<BoxCollider2D>();
         carro.isTrigger = true;
         carroandando.loop = true;
         carroandando.Play();

@@ -30,49 +30,20 @@ public class lengpt : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The fields are already Button, so GetComponent returns the same component. The listener
-        // is what matters.
-        Button ptbrtemp = ptbr.GetComponent<Button>();
-        ptbrtemp.onClick.AddListener(portugues);
-
-        Button enustemp = enus.GetComponent<Button>();
-        enustemp.onClick.AddListener(ingles);
-
-        Button russotemp = russo.GetComponent<Button>();
-        russotemp.onClick.AddListener(russoo);
-
-        Button espanholtemp = espanhol.GetComponent<Button>();
-        espanholtemp.onClick.AddListener(espanholl);
-
-        Button japonestemp = japones.GetComponent<Button>();
-        japonestemp.onClick.AddListener(japoness);
-
-        Button chinestemp = chines.GetComponent<Button>();
-        chinestemp.onClick.AddListener(chiness);
-
-        Button indonesiotemp = indonesio.GetComponent<Button>();
-        indonesiotemp.onClick.AddListener(indonesioo);
-
-        Button francestemp = frances.GetComponent<Button>();
-        francestemp.onClick.AddListener(francess);
-
-        Button hinditemp = hindi.GetComponent<Button>();
-        hinditemp.onClick.AddListener(hindii);
-
-        Button italianotemp = italiano.GetComponent<Button>();
-        italianotemp.onClick.AddListener(italianoo);
-
-        Button arabetemp = arabe.GetComponent<Button>();
-        arabetemp.onClick.AddListener(arabee);
-
-        Button alemaotemp = alemao.GetComponent<Button>();
-        alemaotemp.onClick.AddListener(alemaoo);
-
-        Button gregotemp = grego.GetComponent<Button>();
-        gregotemp.onClick.AddListener(gregoo);
-
-        Button coreanotemp = coreano.GetComponent<Button>();
-        coreanotemp.onClick.AddListener(coreanoo);
+        ptbr.onClick.AddListener(portugues);
+        enus.onClick.AddListener(ingles);
+        russo.onClick.AddListener(russoo);
+        espanhol.onClick.AddListener(espanholl);
+        japones.onClick.AddListener(japoness);
+        chines.onClick.AddListener(chiness);
+        indonesio.onClick.AddListener(indonesioo);
+        frances.onClick.AddListener(francess);
+        hindi.onClick.AddListener(hindii);
+        italiano.onClick.AddListener(italianoo);
+        arabe.onClick.AddListener(arabee);
+        alemao.onClick.AddListener(alemaoo);
+        grego.onClick.AddListener(gregoo);
+        coreano.onClick.AddListener(coreanoo);
     }
 
     // Update is called once per frame

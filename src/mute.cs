@@ -18,8 +18,7 @@ public Button mutar;
     // Start is called before the first frame update
 void Start()
     {
-        Button btn = mutar.GetComponent<Button>();
-        btn.onClick.AddListener(volume);
+        mutar.onClick.AddListener(volume);
         clique=PlayerPrefs.GetInt("volume",0);
         icone = GetComponent<Image>();
         
