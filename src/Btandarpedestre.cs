@@ -47,7 +47,7 @@ public class Btandarpedestre : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     /// </summary>
     void Update()
     {
-        colisaopedestre perdeu = telaperdeu1.GetComponent<colisaopedestre>();
+        colisaopedestre c = telaperdeu1.GetComponent<colisaopedestre>();
         andarpedestre parar = andarr.GetComponent<andarpedestre>();
         andarpedestre parar2 = andarr2.GetComponent<andarpedestre>();
         andarpedestre parar3 = andarr3.GetComponent<andarpedestre>();
@@ -58,7 +58,7 @@ public class Btandarpedestre : MonoBehaviour, IPointerDownHandler, IPointerUpHan
 
         // hitcount == 2 is the lost state set by colisaopedestre. Every listed mover's speed drops
         // to 0, which halts the scene.
-        if (perdeu.hitcount == 2)
+        if (c.hitcount == 2)
         {
             parar.speed = 0;
             parar2.speed = 0;
@@ -70,7 +70,7 @@ public class Btandarpedestre : MonoBehaviour, IPointerDownHandler, IPointerUpHan
         }
         // chegou means the goal was reached. Only the ganhou mover is stopped here; the other
         // movers keep their speed.
-        if (perdeu.chegou == true)
+        if (c.chegou == true)
         {
             ganhou2.speed = 0;
             input = Mathf.Clamp(input, 0, 0.5f);

@@ -42,17 +42,17 @@ public class Btandarrampa : MonoBehaviour, IPointerDownHandler, IPointerUpHandle
 
     void Update()
     {
-        colisaorampa perdeu = telaperdeu1.GetComponent<colisaorampa>();
+        colisaorampa c = telaperdeu1.GetComponent<colisaorampa>();
         andarrampa parar = andarr.GetComponent<andarrampa>();
 
 
         // Losing stops only the andarr mover. The other mover references are not used here.
-        if (perdeu.hitcount == 2)
+        if (c.hitcount == 2)
         {
             parar.speed = 0;
             input = Mathf.Clamp(input, 0, 0.5f);
         }
-        if (perdeu.chegou == true)
+        if (c.chegou == true)
         {
             input = Mathf.Clamp(input, 0, 0.5f);
         }

@@ -43,7 +43,7 @@ public class colisaopedestre : MonoBehaviour
 	public PolygonCollider2D frame3;
     public Rigidbody2D frame4;
     /// <summary>
-    /// Holds frame2 and frame3 in that order. setHitBox indexes it by hitBoxes ordinal.
+    /// Holds frame2 and frame3 in that order. setHitBox indexes it from frame2box on.
     /// </summary>
     private PolygonCollider2D[] colliders;
 

@@ -27,10 +27,10 @@ public class ganhoupedestre : MonoBehaviour
 	void Update () 
 	{
 
-            colisaopedestre perdeu = telaperdeu.GetComponent<colisaopedestre>();
+            colisaopedestre c = telaperdeu.GetComponent<colisaopedestre>();
 
             // Nothing here hides the overlay again, so it stays visible once shown.
-            if (perdeu.chegou == true)
+            if (c.chegou == true)
             {
                 textoganhou.enabled = true;
                 ganhar = gameObject.GetComponent<SpriteRenderer>();
