@@ -39,29 +39,29 @@ public class Botaoandaremer : MonoBehaviour, IPointerDownHandler, IPointerUpHand
     void Update()
     {
         colisaoemer colisao = telaperdeu1.GetComponent<colisaoemer>();
-        andaremer andarrr = andarr.GetComponent<andaremer>();
-        andaremer andarrr2 = andarr2.GetComponent<andaremer>();
-        andaremer andarrr3 = andarr3.GetComponent<andaremer>();
-        andaremer andarrr4 = andarr4.GetComponent<andaremer>();
-        andaremer andarrr5 = andarr5.GetComponent<andaremer>();
-        andaremer ganhou1 = ganhou.GetComponent<andaremer>();
+        andaremer andar1 = andarr.GetComponent<andaremer>();
+        andaremer andar2 = andarr2.GetComponent<andaremer>();
+        andaremer andar3 = andarr3.GetComponent<andaremer>();
+        andaremer andar4 = andarr4.GetComponent<andaremer>();
+        andaremer andar5 = andarr5.GetComponent<andaremer>();
+        andaremer andarganhou = ganhou.GetComponent<andaremer>();
         // A crash stops every scrolling object; the clamp to 0.5 below is undone by the full clamp
         // at the end of Update.
         if (colisao.hitcount == 2)
         {
 
-            andarrr.speed = 0f;
-            andarrr2.speed = 0f;
-            andarrr3.speed = 0f;
-            ganhou1.speed = 0f;
-            andarrr4.speed = 0f;
-            andarrr5.speed = 0f;
+            andar1.speed = 0f;
+            andar2.speed = 0f;
+            andar3.speed = 0f;
+            andarganhou.speed = 0f;
+            andar4.speed = 0f;
+            andar5.speed = 0f;
 
             input = Mathf.Clamp(input, 0f, 0.5f);
         }
         if (colisao.chegou == true)
         {
-            ganhou1.speed = 0f;
+            andarganhou.speed = 0f;
             input = Mathf.Clamp(input, 0f, 0.5f);
             
         }
